@@ -431,6 +431,7 @@ namespace CoreAudioDevices
                 MessageBox.Show("This sample program can be run only on Windows Vista or higher versions of Windows: " +
                                 "the sample program will now close");
                 Close();
+                return;
             }
 
             m_hWndVuMeterRenderLeft = CreateVuMeter(groupBox1, labelVuMeterRenderLeft, enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL_FROM_BOTTOM_TO_TOP);
