@@ -126,8 +126,8 @@ namespace CoreAudioDevices
                 comboBoxCaptureDevices.Items.Add(sInfo);
             }
 
-            // nDefault still holds the render default here and is overwritten with the capture
-            // default.
+            // Reset, so that a failed capture lookup selects nothing instead of the render default.
+            nDefault = -1;
             audioSoundRecorder1.CoreAudioDevices.DefaultGet(enumCoreAudioDataFlows.CORE_AUDIO_CAPTURE_FLOW,
                                                             enumCoreAudioRoles.CORE_AUDIO_CONSOLE_ROLE, 
                                                             ref nDefault);
