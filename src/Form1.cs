@@ -114,8 +114,6 @@ namespace CoreAudioDevices
             // which runs UpdateDevice for the new selection.
             comboBoxRenderDevices.SelectedIndex = nDefault;
 
-            i = 0;
-
             audioSoundRecorder1.CoreAudioDevices.CountGet(enumCoreAudioDataFlows.CORE_AUDIO_CAPTURE_FLOW, ref nCount);
             i = 0;
             for (; i < nCount; i++)
